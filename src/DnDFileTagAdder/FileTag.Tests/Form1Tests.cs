@@ -30,6 +30,35 @@ namespace FileTag.Tests
             return (TreeViewEX)form.Controls["treeViewEX1"];
         }
 
+        // Mono's Items.Find(name, true) does not look into the menus' drop-downs: each is searched here.
+        private static ToolStripItem Item(Form1 form, string name)
+        {
+            foreach (ToolStripItem item in ((MenuStrip)form.Controls["menuStrip1"]).Items)
+            {
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                if (item.Name == name)
+                {
+                    return item;
+                }
+                if (menu != null && menu.DropDownItems.ContainsKey(name))
+                {
+                    return menu.DropDownItems[name];
+                }
+            }
+            throw new ArgumentException(name);
+        }
+
+        private static void Click(Form1 form, TreeNode select, string name)
+        {
+            Tree(form).SelectedNode = select;
+            Item(form, name).PerformClick();
+        }
+
+        private static void AssertFinderIni(params string[] lines)
+        {
+            Assert.Equal(lines, File.ReadAllLines("Finder.ini"));
+        }
+
         [Fact]
         public void ShowsTheTreeOfFinderIni()
         {
@@ -41,6 +70,69 @@ namespace FileTag.Tests
                 Assert.Equal("Work", nodes[0].Text);
                 Assert.Equal("ProjectA", nodes[0].Nodes[0].Text);
                 Assert.Equal("Home", nodes[1].Text);
+            }
+        }
+    
+        [Fact]
+        public void TreeMenuAddsAddsChildRenamesAndRemoves()
+        {
+            File.WriteAllLines("Finder.ini", new[] { "Work" });
+            using (Form1 form = new Form1())
+            {
+                TreeNode work = Tree(form).Nodes[0];
+                Item(form, "keywordToolStripTextBox").Text = "ProjectA";
+                Click(form, work, "addChildToolStripMenuItem");
+                Click(form, work, "addChildToolStripMenuItem");
+                Item(form, "keywordToolStripTextBox").Text = "Home";
+                Click(form, null, "addToolStripMenuItem");
+                Item(form, "addToolStripMenuItem").PerformClick();
+                AssertFinderIni(@"Work\ProjectA", "Home");
+                Item(form, "keywordToolStripTextBox").Text = "House";
+                Item(form, "renameToolStripMenuItem").PerformClick();
+                AssertFinderIni(@"Work\ProjectA", "House");
+                Item(form, "removeToolStripMenuItem").PerformClick();
+                AssertFinderIni(@"Work\ProjectA");
+            }
+        }
+
+        [Fact]
+        public void TreeMenuCutsCopiesAndPastes()
+        {
+            File.WriteAllLines("Finder.ini", new[] { @"A\a1", "B", "C" });
+            using (Form1 form = new Form1())
+            {
+                TreeNodeCollection nodes = Tree(form).Nodes;
+                TreeNode a = nodes[0], b = nodes[1], c = nodes[2];
+                Click(form, a, "copyToolStripMenuItem");
+                Click(form, b, "pasteAsChildToolStripMenuItem");
+                AssertFinderIni(@"A\a1", @"B\A\a1", "C");
+                Click(form, c, "cutToolStripMenuItem");
+                Click(form, a, "pastePrevToolStripMenuItem");
+                AssertFinderIni("C", @"A\a1", @"B\A\a1");
+                Click(form, a.Nodes[0], "copyToolStripMenuItem");
+                Click(form, nodes[0], "pasteNextToolStripMenuItem");
+                AssertFinderIni("C", "a1", @"A\a1", @"B\A\a1");
+                Click(form, b, "copyToolStripMenuItem");
+                Item(form, "clearClipboardToolStripMenuItem").PerformClick();
+                Click(form, nodes[0], "pasteAsChildToolStripMenuItem");
+                AssertFinderIni("C", "a1", @"A\a1", @"B\A\a1");
+            }
+        }
+
+        [Fact]
+        public void TreeMenuMovesUpDownRightAndLeft()
+        {
+            File.WriteAllLines("Finder.ini", new[] { "A", "B", "C" });
+            using (Form1 form = new Form1())
+            {
+                Click(form, Tree(form).Nodes[1], "moveUpToolStripMenuItem");
+                AssertFinderIni("B", "A", "C");
+                Item(form, "moveDownToolStripMenuItem").PerformClick();
+                AssertFinderIni("A", "B", "C");
+                Item(form, "moveRightToolStripMenuItem").PerformClick();
+                AssertFinderIni("A", @"C\B");
+                Item(form, "moveLeftToolStripMenuItem").PerformClick();
+                AssertFinderIni("A", "C", "B");
             }
         }
     }

@@ -18,12 +18,139 @@ namespace FileTag
         private void InitializeComponent()
         {
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
+            this.keywordToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
+            this.treeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.addChildToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.renameToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.removeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.cutToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.copyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteAsChildToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pastePrevToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.pasteNextToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.clearClipboardToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveUpToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveRightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.moveLeftToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.treeViewEX1 = new Memoma2010_0122.TreeViewEX();
             this.SuspendLayout();
             // 
             // menuStrip1
             // 
+            this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.keywordToolStripTextBox,
+            this.treeToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
+            // 
+            // keywordToolStripTextBox
+            // 
+            this.keywordToolStripTextBox.Name = "keywordToolStripTextBox";
+            // 
+            // treeToolStripMenuItem
+            // 
+            this.treeToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.addToolStripMenuItem,
+            this.addChildToolStripMenuItem,
+            this.renameToolStripMenuItem,
+            this.removeToolStripMenuItem,
+            this.cutToolStripMenuItem,
+            this.copyToolStripMenuItem,
+            this.pasteAsChildToolStripMenuItem,
+            this.pastePrevToolStripMenuItem,
+            this.pasteNextToolStripMenuItem,
+            this.clearClipboardToolStripMenuItem,
+            this.moveUpToolStripMenuItem,
+            this.moveDownToolStripMenuItem,
+            this.moveRightToolStripMenuItem,
+            this.moveLeftToolStripMenuItem});
+            this.treeToolStripMenuItem.Name = "treeToolStripMenuItem";
+            this.treeToolStripMenuItem.Text = "Tree";
+            // 
+            // addToolStripMenuItem
+            // 
+            this.addToolStripMenuItem.Name = "addToolStripMenuItem";
+            this.addToolStripMenuItem.Text = "Add";
+            this.addToolStripMenuItem.Click += new System.EventHandler(this.addToolStripMenuItem_Click);
+            // 
+            // addChildToolStripMenuItem
+            // 
+            this.addChildToolStripMenuItem.Name = "addChildToolStripMenuItem";
+            this.addChildToolStripMenuItem.Text = "Add Child";
+            this.addChildToolStripMenuItem.Click += new System.EventHandler(this.addChildToolStripMenuItem_Click);
+            // 
+            // renameToolStripMenuItem
+            // 
+            this.renameToolStripMenuItem.Name = "renameToolStripMenuItem";
+            this.renameToolStripMenuItem.Text = "Rename";
+            this.renameToolStripMenuItem.Click += new System.EventHandler(this.renameToolStripMenuItem_Click);
+            // 
+            // removeToolStripMenuItem
+            // 
+            this.removeToolStripMenuItem.Name = "removeToolStripMenuItem";
+            this.removeToolStripMenuItem.Text = "Remove";
+            this.removeToolStripMenuItem.Click += new System.EventHandler(this.removeToolStripMenuItem_Click);
+            // 
+            // cutToolStripMenuItem
+            // 
+            this.cutToolStripMenuItem.Name = "cutToolStripMenuItem";
+            this.cutToolStripMenuItem.Text = "Cut";
+            this.cutToolStripMenuItem.Click += new System.EventHandler(this.cutToolStripMenuItem_Click);
+            // 
+            // copyToolStripMenuItem
+            // 
+            this.copyToolStripMenuItem.Name = "copyToolStripMenuItem";
+            this.copyToolStripMenuItem.Text = "Copy";
+            this.copyToolStripMenuItem.Click += new System.EventHandler(this.copyToolStripMenuItem_Click);
+            // 
+            // pasteAsChildToolStripMenuItem
+            // 
+            this.pasteAsChildToolStripMenuItem.Name = "pasteAsChildToolStripMenuItem";
+            this.pasteAsChildToolStripMenuItem.Text = "Paste As Child";
+            this.pasteAsChildToolStripMenuItem.Click += new System.EventHandler(this.pasteAsChildToolStripMenuItem_Click);
+            // 
+            // pastePrevToolStripMenuItem
+            // 
+            this.pastePrevToolStripMenuItem.Name = "pastePrevToolStripMenuItem";
+            this.pastePrevToolStripMenuItem.Text = "Paste Prev";
+            this.pastePrevToolStripMenuItem.Click += new System.EventHandler(this.pastePrevToolStripMenuItem_Click);
+            // 
+            // pasteNextToolStripMenuItem
+            // 
+            this.pasteNextToolStripMenuItem.Name = "pasteNextToolStripMenuItem";
+            this.pasteNextToolStripMenuItem.Text = "Paste Next";
+            this.pasteNextToolStripMenuItem.Click += new System.EventHandler(this.pasteNextToolStripMenuItem_Click);
+            // 
+            // clearClipboardToolStripMenuItem
+            // 
+            this.clearClipboardToolStripMenuItem.Name = "clearClipboardToolStripMenuItem";
+            this.clearClipboardToolStripMenuItem.Text = "Clear Clipboard";
+            this.clearClipboardToolStripMenuItem.Click += new System.EventHandler(this.clearClipboardToolStripMenuItem_Click);
+            // 
+            // moveUpToolStripMenuItem
+            // 
+            this.moveUpToolStripMenuItem.Name = "moveUpToolStripMenuItem";
+            this.moveUpToolStripMenuItem.Text = "Move Up";
+            this.moveUpToolStripMenuItem.Click += new System.EventHandler(this.moveUpToolStripMenuItem_Click);
+            // 
+            // moveDownToolStripMenuItem
+            // 
+            this.moveDownToolStripMenuItem.Name = "moveDownToolStripMenuItem";
+            this.moveDownToolStripMenuItem.Text = "Move Down";
+            this.moveDownToolStripMenuItem.Click += new System.EventHandler(this.moveDownToolStripMenuItem_Click);
+            // 
+            // moveRightToolStripMenuItem
+            // 
+            this.moveRightToolStripMenuItem.Name = "moveRightToolStripMenuItem";
+            this.moveRightToolStripMenuItem.Text = "Move Right";
+            this.moveRightToolStripMenuItem.Click += new System.EventHandler(this.moveRightToolStripMenuItem_Click);
+            // 
+            // moveLeftToolStripMenuItem
+            // 
+            this.moveLeftToolStripMenuItem.Name = "moveLeftToolStripMenuItem";
+            this.moveLeftToolStripMenuItem.Text = "Move Left";
+            this.moveLeftToolStripMenuItem.Click += new System.EventHandler(this.moveLeftToolStripMenuItem_Click);
             // 
             // treeViewEX1
             // 
@@ -45,6 +172,22 @@ namespace FileTag
         #endregion
 
         private System.Windows.Forms.MenuStrip menuStrip1;
+        private System.Windows.Forms.ToolStripTextBox keywordToolStripTextBox;
+        private System.Windows.Forms.ToolStripMenuItem treeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addChildToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem renameToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem removeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem cutToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem copyToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteAsChildToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pastePrevToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem pasteNextToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem clearClipboardToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveUpToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveDownToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveRightToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem moveLeftToolStripMenuItem;
         private Memoma2010_0122.TreeViewEX treeViewEX1;
     }
 }
