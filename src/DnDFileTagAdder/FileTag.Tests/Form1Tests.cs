@@ -1,5 +1,7 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Windows.Forms;
 using Memoma2010_0122;
 using Xunit;
@@ -52,6 +54,14 @@ namespace FileTag.Tests
         {
             Tree(form).SelectedNode = select;
             Item(form, name).PerformClick();
+        }
+
+        // Raises the tree's DragDrop as a drop of these paths does.
+        private static void Drop(Form1 form, params string[] paths)
+        {
+            DataObject data = new DataObject(DataFormats.FileDrop, paths);
+            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Tree(form),
+                new object[] { new DragEventArgs(data, 0, 0, 0, DragDropEffects.Copy, DragDropEffects.Copy) });
         }
 
         private static void AssertFinderIni(params string[] lines)
@@ -134,6 +144,52 @@ namespace FileTag.Tests
                 Item(form, "moveLeftToolStripMenuItem").PerformClick();
                 AssertFinderIni("A", "C", "B");
             }
+        }
+
+        [Fact]
+        public void AddTagsSkipsEmptyAtMarkAndHeldKeywordsAndAddsTheDate()
+        {
+            DateTime dateTime = new DateTime(2026, 12, 11, 9, 5, 0);
+            Assert.Equal("[Work][ProjectA][20261211]report.txt", TagTest.AddTags("report.txt",
+                new List<string> { "Work", "ProjectA" }, true, TagTest.YMDHM_Format.yyyyMMdd, dateTime));
+            Assert.Equal("[Home][Work]report.txt", TagTest.AddTags("[Work]report.txt",
+                new List<string> { "", "@Places", "Home", "Work" }, false, TagTest.YMDHM_Format.yyyyMMdd, dateTime));
+        }
+
+        [Fact]
+        public void DropTagsTheDroppedFilesAndLeavesFolders()
+        {
+            File.WriteAllLines("Finder.ini", new[] { @"Work\ProjectA" });
+            File.WriteAllText("report.txt", "");
+            File.WriteAllText("notes.md", "");
+            Directory.CreateDirectory("sub");
+            using (Form1 form = new Form1())
+            {
+                Tree(form).SelectedNode = Tree(form).Nodes[0].Nodes[0];
+                Drop(form, Path.GetFullPath("report.txt"), Path.GetFullPath("notes.md"), Path.GetFullPath("sub"));
+            }
+            Assert.True(File.Exists("[Work][ProjectA]report.txt"));
+            Assert.True(File.Exists("[Work][ProjectA]notes.md"));
+            Assert.True(Directory.Exists("sub"));
+        }
+
+        [Fact]
+        public void DropMovesFilesToTheClosetFolderAsGivenOrRelative()
+        {
+            Directory.CreateDirectory("files");
+            File.WriteAllText(@"files/report.txt", "");
+            File.WriteAllText(@"files/notes.md", "");
+            using (Form1 form = new Form1())
+            {
+                Item(form, "filesToClosetFolderToolStripMenuItem").PerformClick();
+                Item(form, "closetFolderToolStripTextBox").Text = Path.GetFullPath("closet");
+                Drop(form, Path.GetFullPath(@"files/report.txt"));
+                Item(form, "relativeClosetFolderToolStripMenuItem").PerformClick();
+                Item(form, "closetFolderToolStripTextBox").Text = "near";
+                Drop(form, Path.GetFullPath(@"files/notes.md"));
+            }
+            Assert.True(File.Exists(@"closet/report.txt"));
+            Assert.True(File.Exists(@"files/near/notes.md"));
         }
     }
 }

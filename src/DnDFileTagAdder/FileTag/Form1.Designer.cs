@@ -34,6 +34,12 @@ namespace FileTag
             this.moveDownToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveRightToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.moveLeftToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.optionToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.filesToClosetFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.relativeClosetFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.withDateTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.closetFolderToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
+            this.dateTimeFormatToolStripComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.treeViewEX1 = new Memoma2010_0122.TreeViewEX();
             this.SuspendLayout();
             // 
@@ -41,7 +47,8 @@ namespace FileTag
             // 
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.keywordToolStripTextBox,
-            this.treeToolStripMenuItem});
+            this.treeToolStripMenuItem,
+            this.optionToolStripMenuItem});
             this.menuStrip1.Name = "menuStrip1";
             // 
             // keywordToolStripTextBox
@@ -152,10 +159,51 @@ namespace FileTag
             this.moveLeftToolStripMenuItem.Text = "Move Left";
             this.moveLeftToolStripMenuItem.Click += new System.EventHandler(this.moveLeftToolStripMenuItem_Click);
             // 
+            // optionToolStripMenuItem
+            // 
+            this.optionToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.filesToClosetFolderToolStripMenuItem,
+            this.relativeClosetFolderToolStripMenuItem,
+            this.withDateTimeToolStripMenuItem,
+            this.closetFolderToolStripTextBox,
+            this.dateTimeFormatToolStripComboBox});
+            this.optionToolStripMenuItem.Name = "optionToolStripMenuItem";
+            this.optionToolStripMenuItem.Text = "Option";
+            // 
+            // filesToClosetFolderToolStripMenuItem
+            // 
+            this.filesToClosetFolderToolStripMenuItem.CheckOnClick = true;
+            this.filesToClosetFolderToolStripMenuItem.Name = "filesToClosetFolderToolStripMenuItem";
+            this.filesToClosetFolderToolStripMenuItem.Text = "Files To Closet Folder";
+            // 
+            // relativeClosetFolderToolStripMenuItem
+            // 
+            this.relativeClosetFolderToolStripMenuItem.CheckOnClick = true;
+            this.relativeClosetFolderToolStripMenuItem.Name = "relativeClosetFolderToolStripMenuItem";
+            this.relativeClosetFolderToolStripMenuItem.Text = "Relative Closet Folder";
+            // 
+            // withDateTimeToolStripMenuItem
+            // 
+            this.withDateTimeToolStripMenuItem.CheckOnClick = true;
+            this.withDateTimeToolStripMenuItem.Name = "withDateTimeToolStripMenuItem";
+            this.withDateTimeToolStripMenuItem.Text = "With Date Time";
+            // 
+            // closetFolderToolStripTextBox
+            // 
+            this.closetFolderToolStripTextBox.Name = "closetFolderToolStripTextBox";
+            // 
+            // dateTimeFormatToolStripComboBox
+            // 
+            this.dateTimeFormatToolStripComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.dateTimeFormatToolStripComboBox.Name = "dateTimeFormatToolStripComboBox";
+            // 
             // treeViewEX1
             // 
+            this.treeViewEX1.AllowDrop = true;
             this.treeViewEX1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.treeViewEX1.Name = "treeViewEX1";
+            this.treeViewEX1.DragDrop += new System.Windows.Forms.DragEventHandler(this.treeViewEX1_DragDrop);
+            this.treeViewEX1.DragEnter += new System.Windows.Forms.DragEventHandler(this.treeViewEX1_DragEnter);
             // 
             // Form1
             // 
@@ -188,6 +236,12 @@ namespace FileTag
         private System.Windows.Forms.ToolStripMenuItem moveDownToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem moveRightToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem moveLeftToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem optionToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem filesToClosetFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem relativeClosetFolderToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem withDateTimeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripTextBox closetFolderToolStripTextBox;
+        private System.Windows.Forms.ToolStripComboBox dateTimeFormatToolStripComboBox;
         private Memoma2010_0122.TreeViewEX treeViewEX1;
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 
 namespace FileTag
@@ -9,8 +10,11 @@ namespace FileTag
         public Form1()
         {
             InitializeComponent();
-            // Mono lays a ToolStripTextBox out as wide as its text: keep it wide enough to type in.
+            // Mono lays a ToolStripTextBox out as wide as its text: keep them wide enough to type in.
             keywordToolStripTextBox.TextBox.MinimumSize = new Size(100, 0);
+            closetFolderToolStripTextBox.TextBox.MinimumSize = new Size(100, 0);
+            dateTimeFormatToolStripComboBox.Items.AddRange(Enum.GetNames(typeof(TagTest.YMDHM_Format)));
+            dateTimeFormatToolStripComboBox.SelectedIndex = 0;
         }
 
         private void addToolStripMenuItem_Click(object sender, EventArgs e)
@@ -81,6 +85,45 @@ namespace FileTag
         private void moveLeftToolStripMenuItem_Click(object sender, EventArgs e)
         {
             treeViewEX1.MoveToLeft();
+        }
+
+        private void treeViewEX1_DragEnter(object sender, DragEventArgs e)
+        {
+            if (e.Data.GetDataPresent(DataFormats.FileDrop))
+            {
+                e.Effect = DragDropEffects.Copy;
+            }
+        }
+
+        private void treeViewEX1_DragDrop(object sender, DragEventArgs e)
+        {
+            foreach (string path in (string[])e.Data.GetData(DataFormats.FileDrop))
+            {
+                if (!File.Exists(path)) { continue; }
+                string folder = Path.GetDirectoryName(path);
+                if (filesToClosetFolderToolStripMenuItem.Checked)
+                {
+                    folder = relativeClosetFolderToolStripMenuItem.Checked
+                        ? Path.Combine(folder, closetFolderToolStripTextBox.Text)
+                        : closetFolderToolStripTextBox.Text;
+                }
+                string fileName = TagTest.AddTags(Path.GetFileName(path), treeViewEX1.GetSelectedNodeKeyWords(),
+                    withDateTimeToolStripMenuItem.Checked,
+                    (TagTest.YMDHM_Format)dateTimeFormatToolStripComboBox.SelectedIndex, DateTime.Now);
+                try
+                {
+                    Directory.CreateDirectory(folder);
+                    string newPath = Path.Combine(folder, fileName);
+                    if (newPath != path)
+                    {
+                        File.Move(path, newPath);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message);
+                }
+            }
         }
     }
 }
