@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -190,6 +191,38 @@ namespace FileTag.Tests
             }
             Assert.True(File.Exists(@"closet/report.txt"));
             Assert.True(File.Exists(@"files/near/notes.md"));
+        }
+
+        [Fact]
+        public void OptionsAreSavedOnCloseAndShownAgainOnLoad()
+        {
+            string[] checks = { "filesToClosetFolderToolStripMenuItem", "relativeClosetFolderToolStripMenuItem",
+                "withDateTimeToolStripMenuItem", "onTopToolStripMenuItem" };
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                foreach (string name in checks)
+                {
+                    Item(form, name).PerformClick();
+                }
+                Item(form, "closetFolderToolStripTextBox").Text = "closet";
+                ((ToolStripComboBox)Item(form, "dateTimeFormatToolStripComboBox")).SelectedIndex = 2;
+                form.Size = new Size(420, 380);
+                form.Close();
+            }
+            using (Form1 form = new Form1())
+            {
+                form.Show();
+                foreach (string name in checks)
+                {
+                    Assert.True(((ToolStripMenuItem)Item(form, name)).Checked);
+                }
+                Assert.True(form.TopMost);
+                Assert.Equal("closet", Item(form, "closetFolderToolStripTextBox").Text);
+                Assert.Equal(2, ((ToolStripComboBox)Item(form, "dateTimeFormatToolStripComboBox")).SelectedIndex);
+                Assert.Equal(new Size(420, 380), form.Size);
+                form.Close();
+            }
         }
     }
 }

@@ -38,6 +38,7 @@ namespace FileTag
             this.filesToClosetFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.relativeClosetFolderToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.withDateTimeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.onTopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.closetFolderToolStripTextBox = new System.Windows.Forms.ToolStripTextBox();
             this.dateTimeFormatToolStripComboBox = new System.Windows.Forms.ToolStripComboBox();
             this.treeViewEX1 = new Memoma2010_0122.TreeViewEX();
@@ -165,6 +166,7 @@ namespace FileTag
             this.filesToClosetFolderToolStripMenuItem,
             this.relativeClosetFolderToolStripMenuItem,
             this.withDateTimeToolStripMenuItem,
+            this.onTopToolStripMenuItem,
             this.closetFolderToolStripTextBox,
             this.dateTimeFormatToolStripComboBox});
             this.optionToolStripMenuItem.Name = "optionToolStripMenuItem";
@@ -187,6 +189,13 @@ namespace FileTag
             this.withDateTimeToolStripMenuItem.CheckOnClick = true;
             this.withDateTimeToolStripMenuItem.Name = "withDateTimeToolStripMenuItem";
             this.withDateTimeToolStripMenuItem.Text = "With Date Time";
+            // 
+            // onTopToolStripMenuItem
+            // 
+            this.onTopToolStripMenuItem.CheckOnClick = true;
+            this.onTopToolStripMenuItem.Name = "onTopToolStripMenuItem";
+            this.onTopToolStripMenuItem.Text = "On Top";
+            this.onTopToolStripMenuItem.CheckedChanged += new System.EventHandler(this.onTopToolStripMenuItem_CheckedChanged);
             // 
             // closetFolderToolStripTextBox
             // 
@@ -213,6 +222,8 @@ namespace FileTag
             this.MainMenuStrip = this.menuStrip1;
             this.Name = "Form1";
             this.Text = "FileTag";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
@@ -240,6 +251,7 @@ namespace FileTag
         private System.Windows.Forms.ToolStripMenuItem filesToClosetFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem relativeClosetFolderToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem withDateTimeToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem onTopToolStripMenuItem;
         private System.Windows.Forms.ToolStripTextBox closetFolderToolStripTextBox;
         private System.Windows.Forms.ToolStripComboBox dateTimeFormatToolStripComboBox;
         private Memoma2010_0122.TreeViewEX treeViewEX1;

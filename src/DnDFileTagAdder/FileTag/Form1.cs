@@ -2,17 +2,21 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
+using System.Xml.Serialization;
 
 namespace FileTag
 {
     public partial class Form1 : Form
     {
+        private const string OptionFileName = "option.xml";
+
         public Form1()
         {
             InitializeComponent();
-            // Mono lays a ToolStripTextBox out as wide as its text: keep them wide enough to type in.
+            // Mono lays the boxes on a menu out as wide as their text: keep them wide enough to use.
             keywordToolStripTextBox.TextBox.MinimumSize = new Size(100, 0);
             closetFolderToolStripTextBox.TextBox.MinimumSize = new Size(100, 0);
+            dateTimeFormatToolStripComboBox.ComboBox.MinimumSize = new Size(170, 0);
             dateTimeFormatToolStripComboBox.Items.AddRange(Enum.GetNames(typeof(TagTest.YMDHM_Format)));
             dateTimeFormatToolStripComboBox.SelectedIndex = 0;
         }
@@ -123,6 +127,43 @@ namespace FileTag
                 {
                     MessageBox.Show(ex.Message);
                 }
+            }
+        }
+
+        private void onTopToolStripMenuItem_CheckedChanged(object sender, EventArgs e)
+        {
+            TopMost = onTopToolStripMenuItem.Checked;
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            if (!File.Exists(OptionFileName)) { return; }
+            OptionSerializer option;
+            using (StreamReader sr = new StreamReader(OptionFileName))
+            {
+                option = (OptionSerializer)new XmlSerializer(typeof(OptionSerializer)).Deserialize(sr);
+            }
+            filesToClosetFolderToolStripMenuItem.Checked = option.isFilesToClosetFolderMode;
+            relativeClosetFolderToolStripMenuItem.Checked = option.isFilesToRelativeClosetFolderMode;
+            withDateTimeToolStripMenuItem.Checked = option.isWithDateTime;
+            onTopToolStripMenuItem.Checked = option.onTopToolStripMenuItem_Checked;
+            closetFolderToolStripTextBox.Text = option.pathClosetFolder;
+            dateTimeFormatToolStripComboBox.SelectedIndex = (int)option.yf;
+            if (option.width > 0 && option.height > 0)
+            {
+                Size = new Size(option.width, option.height);
+            }
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            OptionSerializer option = new OptionSerializer(filesToClosetFolderToolStripMenuItem.Checked,
+                relativeClosetFolderToolStripMenuItem.Checked, withDateTimeToolStripMenuItem.Checked,
+                onTopToolStripMenuItem.Checked, closetFolderToolStripTextBox.Text, Application.ExecutablePath,
+                (TagTest.YMDHM_Format)dateTimeFormatToolStripComboBox.SelectedIndex, Width, Height);
+            using (StreamWriter sw = new StreamWriter(OptionFileName))
+            {
+                new XmlSerializer(typeof(OptionSerializer)).Serialize(sw, option);
             }
         }
     }
