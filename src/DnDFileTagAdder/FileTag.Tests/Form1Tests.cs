@@ -83,7 +83,7 @@ namespace FileTag.Tests
                 Assert.Equal("Home", nodes[1].Text);
             }
         }
-    
+
         [Fact]
         public void TreeMenuAddsAddsChildRenamesAndRemoves()
         {
